@@ -27,6 +27,7 @@ namespace IPS01
 		public System.Windows.Forms.ToolStripMenuItem mnuVer;
 		private System.Windows.Forms.ImageList imlSmallIcon;
 		public OpenFileDialog cmnDialogOpen;
+		private System.Windows.Forms.ContextMenuStrip pmnuFile;
 		private System.Windows.Forms.ToolStripMenuItem pmnuPrint;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
 		private System.Windows.Forms.ToolStripMenuItem pmnuDelete;
@@ -61,6 +62,7 @@ namespace IPS01
 			this._tbrFile_Button3 = new System.Windows.Forms.ToolStripButton();
 			this.tvwFile = new System.Windows.Forms.TreeView();
 			this.imlSmallIcon = new System.Windows.Forms.ImageList(this.components);
+			this.pmnuFile = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.pmnuPrint = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.pmnuDelete = new System.Windows.Forms.ToolStripMenuItem();
@@ -166,12 +168,22 @@ namespace IPS01
 			this.imlSmallIcon.Images.SetKeyName(0, "FolderClose.gif");
 			this.imlSmallIcon.Images.SetKeyName(1, "FolderOpen.gif");
 			this.imlSmallIcon.Images.SetKeyName(2, "Files.gif");
+			this.pmnuFile.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+				this.pmnuPrint,
+				this.toolStripSeparator4,
+				this.pmnuDelete
+			});
+			this.pmnuFile.Name = "pmnuFile";
 			this.pmnuPrint.Name = "pmnuPrint";
 			this.pmnuPrint.Size = new System.Drawing.Size(32, 19);
+			this.pmnuPrint.Text = "印刷(&P)";
+			this.pmnuPrint.Click += new System.EventHandler(this.mnuPrint_Click);
 			this.toolStripSeparator4.Name = "toolStripSeparator4";
 			this.toolStripSeparator4.Size = new System.Drawing.Size(6, 6);
 			this.pmnuDelete.Name = "pmnuDelete";
 			this.pmnuDelete.Size = new System.Drawing.Size(32, 19);
+			this.pmnuDelete.Text = "削除(&D)";
+			this.pmnuDelete.Click += new System.EventHandler(this.mnuDelete_Click);
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(392, 266);

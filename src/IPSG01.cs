@@ -138,7 +138,7 @@ namespace IPS01 {
 			if (!isMouseDown)
 				return;
 			if (tvwFile.SelectedNode != null) {
-				tvwFile.Show();
+				pmnuFile.Show(tvwFile, e.Location);
 			}
 			isMouseDown = false;
 		}
@@ -428,6 +428,8 @@ namespace IPS01 {
 				DeleteTempWorkUnlha(strbase_directory_name);
 			}
 			this.tvwFile.Sort();
+			// Collapsing first makes Expand fire BeforeExpand again, which reads the saved folders.
+			this.tvwFile.Nodes[0].Nodes[0].Collapse();
 			this.tvwFile.Nodes[0].Nodes[0].Expand();
 			return true;
 
