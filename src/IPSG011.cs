@@ -67,11 +67,14 @@ namespace IPS01 {
 
 		private void prtDocument_PrintPage(object sender, PrintPageEventArgs e) {
 			// 余白の内側に1行ずつ描き、残りの行は次のページへ送る
+			// The page is drawn in points (MarginBounds is in 1/100 inch): Mono places text as if
+			// the units were points, so in any other unit its lines land off the page.
+			e.Graphics.PageUnit = GraphicsUnit.Point;
 			using (Font prtFont = new Font("MS UI Gothic", 10f)) {
-				float fTop = e.MarginBounds.Top;
+				float fTop = e.MarginBounds.Top * 0.72f;
 				float fHeight = prtFont.GetHeight(e.Graphics);
-				while (intLine < strLines.Length && fTop + fHeight <= e.MarginBounds.Bottom) {
-					e.Graphics.DrawString(strLines[intLine], prtFont, Brushes.Black, e.MarginBounds.Left, fTop);
+				while (intLine < strLines.Length && fTop + fHeight <= e.MarginBounds.Bottom * 0.72f) {
+					e.Graphics.DrawString(strLines[intLine], prtFont, Brushes.Black, e.MarginBounds.Left * 0.72f, fTop);
 					fTop += fHeight;
 					intLine++;
 				}

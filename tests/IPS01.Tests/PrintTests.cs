@@ -30,8 +30,7 @@ namespace IPS01.Tests {
 			Ui.Answer(Ui.Choose(Xcp("print1.xcp", lines)));
 			frm._tbrFile_Button1.PerformClick();
 			string text = PrintedText();
-			Assert.Contains("審査状況 1行目", text);
-			Assert.Contains("審査状況 80行目", text);
+			Assert.All(lines, line => Assert.Contains(line, text));
 			Assert.Contains("\f", text.TrimEnd('\f'));
 			Assert.Empty(Directory.GetFiles(Ui.JData, "*", SearchOption.AllDirectories));
 		}
