@@ -7,7 +7,7 @@ using Xunit;
 
 namespace IPS01.Tests {
 	public class PrintTests : ProgramTest {
-		static string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+		static string PdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
 		// CUPS-PDF writes the job a little later.
 		static string PrintedText() {
