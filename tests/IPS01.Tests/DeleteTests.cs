@@ -38,5 +38,15 @@ namespace IPS01.Tests {
 			Assert.True(Directory.Exists(Path.Combine(Ui.JData, "202304_0123456789")));
 			Assert.Equal(new[] { "2023年04月分", "other" }, Names(JDataNode));
 		}
+
+		[Fact]
+		public void FailedDeletionSaysSoAndKeepsTheNode() {
+			Directory.Delete(Path.Combine(Ui.JData, "202304_0123456789"));
+			Ui.Field<TreeView>(frm, "tvwFile").SelectedNode = MonthNode;
+			Ui.Answer(Ui.Press("OK"), Ui.Press("OK"));
+			frm.mnuDelete.PerformClick();
+			Assert.Contains("「2023年04月分」を削除できませんでした。", Ui.Shown[1]);
+			Assert.Equal(new[] { "2023年04月分", "other" }, Names(JDataNode));
+		}
 	}
 }

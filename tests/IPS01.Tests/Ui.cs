@@ -26,7 +26,8 @@ namespace IPS01.Tests {
 					if (f.Modal && f.Visible && !answered.Contains(f)) {
 						answered.Add(f);
 						Shown.Add(Texts(f));
-						answers.Dequeue()(f);
+						// Invoked after this tick, so that a window that the answer opens is answered too.
+						f.BeginInvoke(answers.Dequeue(), f);
 						if (answers.Count == 0) timer.Dispose();
 						return;
 					}
