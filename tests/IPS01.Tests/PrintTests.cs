@@ -15,7 +15,7 @@ namespace IPS01.Tests {
 				string pdf = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf").FirstOrDefault() : null;
 				if (pdf != null && new FileInfo(pdf).Length > 0) {
 					Thread.Sleep(500);
-					Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+					Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
 					return text.StandardOutput.ReadToEnd();
 				}
 				Thread.Sleep(100);
