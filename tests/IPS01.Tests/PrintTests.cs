@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -15,8 +14,7 @@ namespace IPS01.Tests {
 				string pdf = Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf").FirstOrDefault() : null;
 				if (pdf != null && new FileInfo(pdf).Length > 0) {
 					Thread.Sleep(500);
-					Process text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-					return text.StandardOutput.ReadToEnd();
+					return Ui.Run("pdftotext", "\"" + pdf + "\" -");
 				}
 				Thread.Sleep(100);
 			}

@@ -17,10 +17,7 @@ namespace IPS01.Tests {
 		}
 
 		static string[] Xdotool(string args) {
-			Process xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-			string output = xdotool.StandardOutput.ReadToEnd();
-			xdotool.WaitForExit();
-			return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+			return Ui.Run("xdotool", args).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
 		// The windows that this test process had shown already.

@@ -70,6 +70,14 @@ namespace IPS01.Tests {
 			return null;
 		}
 
+		// Runs a command in dir and gives what it printed.
+		public static string Run(string file, string args, string dir = "") {
+			Process p = Process.Start(new ProcessStartInfo(file, args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return output;
+		}
+
 		public static T Field<T>(object o, string name) {
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 		}
@@ -127,9 +135,7 @@ namespace IPS01.Tests {
 		// An .lzh archive made by Debian's jlha from files of one line each.
 		protected static string Lzh(string name, params string[] files) {
 			foreach (string file in files) Xcp(file, file);
-			Process jlha = Process.Start(new ProcessStartInfo("jlha", "a " + name + " " + string.Join(" ", files)) { WorkingDirectory = Work, UseShellExecute = false, RedirectStandardOutput = true });
-			jlha.StandardOutput.ReadToEnd();
-			jlha.WaitForExit();
+			Ui.Run("jlha", "a " + name + " " + string.Join(" ", files), Work);
 			foreach (string file in files) File.Delete(Path.Combine(Work, file));
 			return Path.Combine(Work, name);
 		}
