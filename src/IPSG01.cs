@@ -262,7 +262,7 @@ namespace IPS01 {
 			}
 			string sExt = System.IO.Path.GetExtension(cmnDialogOpen.FileName).ToUpper();
 			string strTempFolder = "";
-			string[] xcpfilenames=null;
+			string[] xcpfilenames=new string[0];
 			if (".XCP".Equals(sExt)) {
 				//XCPを指定した場合には、以下の設定で
 				xcpfilenames = new string[1];
@@ -428,9 +428,11 @@ namespace IPS01 {
 				DeleteTempWorkUnlha(strbase_directory_name);
 			}
 			this.tvwFile.Sort();
-			// Collapsing first makes Expand fire BeforeExpand again, which reads the saved folders.
-			this.tvwFile.Nodes[0].Nodes[0].Collapse();
-			this.tvwFile.Nodes[0].Nodes[0].Expand();
+			// As at the start, the placeholder and the collapse make ExpandAll fire BeforeExpand
+			// again, which reads JData and the saved folders, even when JData was missing then.
+			this.tvwFile.Nodes[0].Nodes.Add("dummy");
+			this.tvwFile.Nodes[0].Collapse();
+			this.tvwFile.Nodes[0].ExpandAll();
 			return true;
 
 		}
@@ -454,10 +456,14 @@ namespace IPS01 {
 		}
 
 		private bool DeleteXcp() {
+			// A right click on empty space leaves no node selected, and there is nothing to delete.
+			if (tvwFile.SelectedNode == null) {
+				return false;
+			}
 			IPSG013 frmg013 = new IPSG013();
 			string sPath = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) ;
 			// ChangeNodeName returns an absolute path, and Path.Combine returns a rooted second
-			// argument as it is. A node must be selected here.
+			// argument as it is.
 			string DeletePath =ChangeNodeName(tvwFile.SelectedNode.FullPath.ToString());
 			frmg013.XcpFile = System.IO.Path.Combine(sPath, DeletePath).ToString();
 			frmg013.ShowDialog();
@@ -563,6 +569,7 @@ namespace IPS01 {
 				skg += "\t" + "XCPファイルコピー処理に失敗しました。";
 				skg = skg + "sourceFileName=" + sourceFileName + " destFileName=" + destFileName;
 				skg = skg + "\t" + exe.Message.ToString();
+				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return false;
 			}
 		}

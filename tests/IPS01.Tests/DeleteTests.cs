@@ -27,12 +27,16 @@ namespace IPS01.Tests {
 		}
 
 		[Fact]
-		public void CancelKeepsTheFolderAndTheRootsCannotBeDeleted() {
+		public void CancelKeepsTheFolderAndDeleteNeedsANodeOtherThanTheRoots() {
 			TreeView tvw = Ui.Field<TreeView>(frm, "tvwFile");
 			tvw.SelectedNode = JDataNode;
 			Assert.False(frm.mnuDelete.Enabled);
 			tvw.SelectedNode = MonthNode;
 			Ui.Answer(Ui.Press("ｷｬﾝｾﾙ"));
+			frm.mnuDelete.PerformClick();
+			Assert.Single(Ui.Shown);
+			// A right click on empty space leaves no node selected, and Delete then does nothing.
+			Ui.Call(frm, "tvwFile_MouseDown", tvw, new MouseEventArgs(MouseButtons.Right, 1, 2, tvw.Height - 2, 0));
 			frm.mnuDelete.PerformClick();
 			Assert.Single(Ui.Shown);
 			Assert.True(Directory.Exists(Path.Combine(Ui.JData, "202304_0123456789")));

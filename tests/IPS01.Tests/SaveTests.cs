@@ -13,7 +13,7 @@ namespace IPS01.Tests {
 		}
 
 		[Fact]
-		public void SaveXcpOverwritesItsCopyAndShowsTheMonth() {
+		public void SaveXcpOverwritesItsCopyShowsTheMonthAndTellsOfAFailedCopy() {
 			string dest = Path.Combine(Ui.JData, "202305_0123456789", "202305_0123456789.xcp");
 			Directory.CreateDirectory(Path.GetDirectoryName(dest));
 			File.WriteAllText(dest, "old");
@@ -21,6 +21,10 @@ namespace IPS01.Tests {
 			frm.mnuCSV.PerformClick();
 			Assert.Equal("new", File.ReadAllText(dest).Trim());
 			Assert.Contains("2023年05月分", Names(JDataNode));
+			// The saved copy itself cannot be copied onto itself, and the user is told.
+			Ui.Answer(Ui.Choose(dest), Ui.Press("OK"));
+			frm.mnuCSV.PerformClick();
+			Assert.Contains("XCPファイルコピー処理に失敗しました。", Ui.Shown[2]);
 		}
 
 		[Fact]
