@@ -22,7 +22,7 @@ namespace IPS01
 
 		public System.Windows.Forms.ToolStripMenuItem mnuPrint;
 		public System.Windows.Forms.ToolStripMenuItem mnuDelete;
-		public System.Windows.Forms.ToolStripMenuItem mnuCSV;
+		public System.Windows.Forms.ToolStripMenuItem mnuSave;
 		public System.Windows.Forms.ToolStripMenuItem mnuExit;
 		public System.Windows.Forms.ToolStripMenuItem mnuVer;
 		private System.Windows.Forms.ImageList imlSmallIcon;
@@ -51,7 +51,7 @@ namespace IPS01
 			this.mnuPrint = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuDelete = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.mnuCSV = new System.Windows.Forms.ToolStripMenuItem();
+			this.mnuSave = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
@@ -82,7 +82,7 @@ namespace IPS01
 				this.mnuPrint,
 				this.mnuDelete,
 				this.toolStripSeparator2,
-				this.mnuCSV,
+				this.mnuSave,
 				this.toolStripSeparator3,
 				this.mnuExit
 			});
@@ -99,10 +99,10 @@ namespace IPS01
 			this.mnuDelete.Click += new System.EventHandler(this.mnuDelete_Click);
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(253, 6);
-			this.mnuCSV.Name = "mnuCSV";
-			this.mnuCSV.Size = new System.Drawing.Size(256, 22);
-			this.mnuCSV.Text = "ﾌｧｲﾙ保存(&S)";
-			this.mnuCSV.Click += new System.EventHandler(this.mnuCSV_Click);
+			this.mnuSave.Name = "mnuSave";
+			this.mnuSave.Size = new System.Drawing.Size(256, 22);
+			this.mnuSave.Text = "ﾌｧｲﾙ保存(&S)";
+			this.mnuSave.Click += new System.EventHandler(this.mnuSave_Click);
 			this.toolStripSeparator3.Name = "toolStripSeparator3";
 			this.toolStripSeparator3.Size = new System.Drawing.Size(253, 6);
 			this.mnuExit.Name = "mnuExit";

@@ -82,7 +82,7 @@ namespace IPS01 {
 			Printing();
 		}
 
-		private void mnuCSV_Click(System.Object eventSender, System.EventArgs eventArgs) {
+		private void mnuSave_Click(System.Object eventSender, System.EventArgs eventArgs) {
 			// Delete stays disabled until the next selection of a node other than the two fixed
 			// roots, because AfterSelect re-enables it.
 			this.mnuDelete.Enabled = false;
