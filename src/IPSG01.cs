@@ -29,7 +29,7 @@ namespace IPS01 {
 
 		public string AssemblyDescription {
 			get {
-				object[] attributes = (object[])System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
+				object[] attributes = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
 				if (attributes.Length == 0) {
 					return "";
 				}
@@ -163,7 +163,7 @@ namespace IPS01 {
 			foreach (DirectoryInfo strDirInfo in strDirInfos) {
 				try {
 					string sNode =ChangeSubFolderName(strDirInfo);
-					TreeNode newNode = dirNode.Nodes.Add(sNode.ToString());
+					TreeNode newNode = dirNode.Nodes.Add(sNode);
 
 					newNode.ImageIndex = 0;
 					// Folder nodes always carry SelectedImageIndex 1, and tvwFile_MouseDown relies
@@ -290,7 +290,7 @@ namespace IPS01 {
 			} else {
 				foreach (string strxcpfile in xcpfilenames) {
 					IPSG011 cls = new IPSG011();
-					cls.XcpFile = strxcpfile.ToString();
+					cls.XcpFile = strxcpfile;
 					cls.Show();
 					// The status window has to paint before XCPPRINT blocks the UI thread.
 					System.Windows.Forms.Application.DoEvents();
@@ -337,10 +337,10 @@ namespace IPS01 {
 
 				foreach (string xcpfn in xcpfilenames) {
 					//同じファイル名を検索する
-					string[] dirNames = System.IO.Directory.GetFiles(System.IO.Path.Combine(strpath, @"Download\JData").ToString(), System.IO.Path.GetFileName(xcpfn).ToString(), System.IO.SearchOption.AllDirectories);
+					string[] dirNames = System.IO.Directory.GetFiles(System.IO.Path.Combine(strpath, @"Download\JData"), System.IO.Path.GetFileName(xcpfn), System.IO.SearchOption.AllDirectories);
 					if (dirNames.Length >= 1) {
 						//親からフォルダ名を取得する
-						string strFolderName = System.IO.Path.GetDirectoryName(dirNames[0].ToString());
+						string strFolderName = System.IO.Path.GetDirectoryName(dirNames[0]);
 						strFolderName = System.IO.Path.GetFileName(strFolderName);
 
 						Regex regex = new Regex("^\\d{6}_\\d{10}");
@@ -401,7 +401,7 @@ namespace IPS01 {
 				// "X.xcp" is copied to Download\JData\X\X.xcp, and an existing copy is
 				// overwritten.
 				sTempFolderNM = System.IO.Path.Combine(strpath, sTempFolderNM);
-				Copy_XCP_FILE(cmnDialogOpen.FileName, System.IO.Path.Combine(sTempFolderNM, System.IO.Path.GetFileName(cmnDialogOpen.FileName.ToString())));
+				Copy_XCP_FILE(cmnDialogOpen.FileName, System.IO.Path.Combine(sTempFolderNM, System.IO.Path.GetFileName(cmnDialogOpen.FileName)));
 
 			} else if (".LZH".Equals(sExt)) {
 				string strarchive_file_name = cmnDialogOpen.FileName;
@@ -423,7 +423,7 @@ namespace IPS01 {
 					// without its extension.
 					string sTempFolderNM = System.IO.Path.GetFileNameWithoutExtension(strarchive_file_name);
 					sTempFolderNM = System.IO.Path.Combine(strpath, sTempFolderNM);
-					Copy_XCP_FILE(strxcpfile.ToString(), System.IO.Path.Combine(sTempFolderNM, System.IO.Path.GetFileName(strxcpfile.ToString())));
+					Copy_XCP_FILE(strxcpfile, System.IO.Path.Combine(sTempFolderNM, System.IO.Path.GetFileName(strxcpfile)));
 				}
 				DeleteTempWorkUnlha(strbase_directory_name);
 			}
@@ -464,8 +464,8 @@ namespace IPS01 {
 			string sPath = System.IO.Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) ;
 			// ChangeNodeName returns an absolute path, and Path.Combine returns a rooted second
 			// argument as it is.
-			string DeletePath =ChangeNodeName(tvwFile.SelectedNode.FullPath.ToString());
-			frmg013.XcpFile = System.IO.Path.Combine(sPath, DeletePath).ToString();
+			string DeletePath =ChangeNodeName(tvwFile.SelectedNode.FullPath);
+			frmg013.XcpFile = System.IO.Path.Combine(sPath, DeletePath);
 			frmg013.ShowDialog();
 			// The node is removed only when the dialog reports that the deletion happened.
 			if (frmg013.blRet == true) {
@@ -483,20 +483,20 @@ namespace IPS01 {
 			sSel = sSel.Replace("ﾀﾞｳﾝﾛｰﾄﾞ", "Download");
 			sSel = sSel.Replace("審査状況一覧", "JData");
 
-			string sFolderName = System.IO.Path.GetFileName(sSel).ToString();
+			string sFolderName = System.IO.Path.GetFileName(sSel);
 			Regex regex = new Regex("^\\d{4}年\\d{2}月分");
 			if (regex.IsMatch(sFolderName)) {
 				// "2023年04月分" becomes "202304", and the search below matches "202304_*". When
 				// several folders match, only the first is used.
 				sFolderName = sFolderName.Substring(0, 4) + sFolderName.Substring(5, 2);
-				string spath = System.IO.Path.GetDirectoryName(sSel).ToString();
-				string[] dirNames = System.IO.Directory.GetDirectories(System.IO.Path.Combine(strpath, spath).ToString(), sFolderName + "_*");
+				string spath = System.IO.Path.GetDirectoryName(sSel);
+				string[] dirNames = System.IO.Directory.GetDirectories(System.IO.Path.Combine(strpath, spath), sFolderName + "_*");
 				if (dirNames.Length >= 1) {
-					return dirNames[0].ToString();
+					return dirNames[0];
 				}
 			}
 			// A name that is not a month label is used as the folder name unchanged.
-			return System.IO.Path.Combine(strpath, sSel).ToString();
+			return System.IO.Path.Combine(strpath, sSel);
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ namespace IPS01 {
 
 				skg = "Desc:(Archiv_UnXcp) \t";
 				skg = skg + szbase_directory_name + szexport_file_name;
-				skg = skg + "\t" + exe.Message.ToString();
+				skg = skg + "\t" + exe.Message;
 				skg += "解凍したファイル名の取得";
 				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return result;
@@ -568,7 +568,7 @@ namespace IPS01 {
 				skg = "Desc:(Copy_XCP_FILE) ";
 				skg += "\t" + "XCPファイルコピー処理に失敗しました。";
 				skg = skg + "sourceFileName=" + sourceFileName + " destFileName=" + destFileName;
-				skg = skg + "\t" + exe.Message.ToString();
+				skg = skg + "\t" + exe.Message;
 				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return false;
 			}
