@@ -440,13 +440,10 @@ namespace IPS01 {
 		private bool CleateTempFolder(out string strTempFolder) {
 			try {
 				DirectoryInfo dirinfo = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName()));
-				// ToString gives the full path that was passed to CreateDirectory. Because it is
-				// rooted, Combine returns it unchanged.
-				strTempFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), dirinfo.ToString());
+				strTempFolder = dirinfo.FullName;
 				return true;
 			} catch (Exception exg) {
-				string sProcName = "";
-				sProcName = "Desc:(CleateTempFolder) \t";
+				string sProcName = "Desc:(CleateTempFolder) \t";
 				sProcName = sProcName + exg.ToString();
 				sProcName = sProcName + "一時フォルダの作成";
 				MessageBox.Show(sProcName, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -518,10 +515,6 @@ namespace IPS01 {
 			int iRetCode = 0;
 			string szCmdLine;
 
-			string szarchive_file_name = strarchive_file_name;
-			string szbase_directory_name = strbase_directory_name;
-			string szexport_file_name = strexport_file_name;
-
 			//'出力用文字列の用意
 			System.Text.StringBuilder szOutput = new System.Text.StringBuilder();
 			// The capacity matches the dwSize of 256 passed to Unlha.
@@ -529,7 +522,7 @@ namespace IPS01 {
 
 			// The archive and destination are quoted so that paths with spaces survive. The
 			// destination already ends in "\", and the wildcard stays unquoted.
-			szCmdLine = "e" + " -gm -f1 -n1 " + "\"" + szarchive_file_name + "\" " + "\"" + szbase_directory_name + "\" " + szexport_file_name;
+			szCmdLine = "e" + " -gm -f1 -n1 " + "\"" + strarchive_file_name + "\" " + "\"" + strbase_directory_name + "\" " + strexport_file_name;
 			//' 解凍処理の呼び出し ---------------
 
 			iRetCode = Unlha(hwnd, szCmdLine, szOutput, 256);
@@ -541,12 +534,12 @@ namespace IPS01 {
 
 			try {
 				// An empty array means nothing was extracted, and callers treat that as "no data".
-				result = System.IO.Directory.GetFiles(szbase_directory_name, szexport_file_name);
+				result = System.IO.Directory.GetFiles(strbase_directory_name, strexport_file_name);
 				return result;
 			} catch (Exception exe) {
 
 				skg = "Desc:(Archiv_UnXcp) \t";
-				skg = skg + szbase_directory_name + szexport_file_name;
+				skg = skg + strbase_directory_name + strexport_file_name;
 				skg = skg + "\t" + exe.Message;
 				skg += "解凍したファイル名の取得";
 				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -564,7 +557,6 @@ namespace IPS01 {
 				System.IO.File.Copy(sourceFileName, destFileName, true);
 				return true;
 			} catch (Exception exe) {
-				skg = "";
 				skg = "Desc:(Copy_XCP_FILE) ";
 				skg += "\t" + "XCPファイルコピー処理に失敗しました。";
 				skg = skg + "sourceFileName=" + sourceFileName + " destFileName=" + destFileName;
