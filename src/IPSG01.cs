@@ -525,7 +525,7 @@ namespace IPS01 {
 			szCmdLine = "e" + " -gm -f1 -n1 " + "\"" + strarchive_file_name + "\" " + "\"" + strbase_directory_name + "\" " + strexport_file_name;
 			//' 解凍処理の呼び出し ---------------
 
-			iRetCode = Unlha(hwnd, szCmdLine, szOutput, 256);
+			iRetCode = Unlha(hwnd, szCmdLine, szOutput, szOutput.Capacity);
 			// The return code and output are only handed back. Success is judged by which files
 			// exist afterwards.
 			intCode = iRetCode;
