@@ -289,21 +289,21 @@ namespace IPS01 {
 				MessageBox.Show("「" + sfm + "」はすでに存在しています。", AssemblyDescription, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
 				foreach (string strxcpfile in xcpfilenames) {
-					IPSG011 cls = new IPSG011();
-					cls.XcpFile = strxcpfile;
-					cls.Show();
+					IPSG011 frmg011 = new IPSG011();
+					frmg011.XcpFile = strxcpfile;
+					frmg011.Show();
 					// The status window has to paint before XCPPRINT blocks the UI thread.
 					System.Windows.Forms.Application.DoEvents();
-					cls.Refresh();
-					int intret = cls.XCPPRINT();
-					intErrCode = cls.intErrCode;
-					StrErrMsg = cls.StrErrMsg;
+					frmg011.Refresh();
+					int intret = frmg011.XCPPRINT();
+					intErrCode = frmg011.intErrCode;
+					StrErrMsg = frmg011.StrErrMsg;
 					// Only files extracted from an archive are passed to XCPFILEDELETE, so a
 					// directly chosen .xcp is never passed.
 					if (".LZH".Equals(sExt)) {
-						cls.XCPFILEDELETE();
+						frmg011.XCPFILEDELETE();
 					}
-					cls.Dispose();
+					frmg011.Dispose();
 
 					if (intret != 0) {
 						MessageBox.Show("印刷処理中にエラーが発生しました。" + "\r" + "\r" + "\r" + "コード：" + intErrCode.ToString() + "\r" + "\r" + "メッセージ：" + StrErrMsg.ToString(), AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
