@@ -443,10 +443,10 @@ namespace IPS01 {
 				strTempFolder = dirinfo.FullName;
 				return true;
 			} catch (Exception exg) {
-				string sProcName = "Desc:(CleateTempFolder) \t";
-				sProcName = sProcName + exg.ToString();
-				sProcName = sProcName + "一時フォルダの作成";
-				MessageBox.Show(sProcName, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				string sErrMsg = "Desc:(CleateTempFolder) \t";
+				sErrMsg = sErrMsg + exg.ToString();
+				sErrMsg = sErrMsg + "一時フォルダの作成";
+				MessageBox.Show(sErrMsg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				strTempFolder = "";
 				return false;
 			}
@@ -509,7 +509,7 @@ namespace IPS01 {
 
 
 			string[] result = new string[0];
-			string skg;
+			string sErrMsg;
 			//呼び出し元に渡すウィンドウハンドル
 			IntPtr hwnd = default(IntPtr);
 			int iRetCode = 0;
@@ -538,18 +538,18 @@ namespace IPS01 {
 				return result;
 			} catch (Exception exe) {
 
-				skg = "Desc:(Archiv_UnXcp) \t";
-				skg = skg + strbase_directory_name + strexport_file_name;
-				skg = skg + "\t" + exe.Message;
-				skg += "解凍したファイル名の取得";
-				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				sErrMsg = "Desc:(Archiv_UnXcp) \t";
+				sErrMsg = sErrMsg + strbase_directory_name + strexport_file_name;
+				sErrMsg = sErrMsg + "\t" + exe.Message;
+				sErrMsg += "解凍したファイル名の取得";
+				MessageBox.Show(sErrMsg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return result;
 			}
 
 		}
 
 		private bool Copy_XCP_FILE(string sourceFileName, string destFileName) {
-			string skg;
+			string sErrMsg;
 			try {
 				if (!(System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(destFileName)))) {
 					System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(destFileName));
@@ -557,11 +557,11 @@ namespace IPS01 {
 				System.IO.File.Copy(sourceFileName, destFileName, true);
 				return true;
 			} catch (Exception exe) {
-				skg = "Desc:(Copy_XCP_FILE) ";
-				skg += "\t" + "XCPファイルコピー処理に失敗しました。";
-				skg = skg + "sourceFileName=" + sourceFileName + " destFileName=" + destFileName;
-				skg = skg + "\t" + exe.Message;
-				MessageBox.Show(skg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				sErrMsg = "Desc:(Copy_XCP_FILE) ";
+				sErrMsg += "\t" + "XCPファイルコピー処理に失敗しました。";
+				sErrMsg = sErrMsg + "sourceFileName=" + sourceFileName + " destFileName=" + destFileName;
+				sErrMsg = sErrMsg + "\t" + exe.Message;
+				MessageBox.Show(sErrMsg, AssemblyDescription + " エラーメッセージ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return false;
 			}
 		}
