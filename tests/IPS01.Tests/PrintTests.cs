@@ -35,13 +35,13 @@ namespace IPS01.Tests {
 
 		[Fact]
 		public void UnreadableFileGivesCodeAndMessage() {
-			IPSG011 cls = new IPSG011();
-			cls.XcpFile = Path.Combine(Work, "missing.xcp");
-			int intret = cls.XCPPRINT();
+			IPSG011 frmg011 = new IPSG011();
+			frmg011.XcpFile = Path.Combine(Work, "missing.xcp");
+			int intret = frmg011.XCPPRINT();
 			Assert.NotEqual(0, intret);
-			Assert.Equal(intret, cls.intErrCode);
-			Assert.Contains("missing.xcp", cls.StrErrMsg.ToString());
-			cls.Dispose();
+			Assert.Equal(intret, frmg011.intErrCode);
+			Assert.Contains("missing.xcp", frmg011.StrErrMsg.ToString());
+			frmg011.Dispose();
 		}
 
 		[Fact]
